@@ -1,0 +1,45 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+[System.Serializable]
+public class Deer3 : MonoBehaviour
+{
+
+	public bool PlayerIn;
+	public bool DoorOpen;
+	public AudioClip DoorIsOpen;
+	//animations are created from unity
+	public GameObject Key;
+
+	public virtual void Update()
+	{
+		StartCoroutine(Door());
+	}
+
+	public virtual IEnumerator Door()
+	{
+		bool TrueToEn = true;
+		// A destroyed Key also compares equal to null, so destroying the key object opens the
+		// door.
+		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false)
+		{
+			GetComponent<Animation>().Play("doorOpen2");
+			GetComponent<AudioSource>().PlayOneShot(DoorIsOpen);
+			// DoorOpen is set only after this one second wait finishes.
+			yield return new WaitForSeconds(1);
+			DoorOpen = true;
+		}
+
+	}
+
+	public virtual void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == "Player") PlayerIn = true;
+	}
+
+	public virtual void OnTriggerExit(Collider col)
+	{
+		if (col.gameObject.tag == "Player") PlayerIn = false;
+	}
+}

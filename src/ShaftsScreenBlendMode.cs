@@ -1,0 +1,4 @@
+/// <summary>
+/// Screen is 0, so an uninitialized field holds Screen.
+/// </summary>
+public enum ShaftsScreenBlendMode {Screen = 0, Add = 1,}

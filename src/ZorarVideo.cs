@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+[RequireComponent(typeof(AudioSource))]
+public class ZorarVideo : MonoBehaviour
+{
+	public AudioClip EnemeAudio;
+
+	/// <summary>
+	/// RequireComponent guarantees the AudioSource; scene Min loads right after the click starts.
+	/// </summary>
+	public virtual void OnMouseDown () {GetComponent<AudioSource>().PlayOneShot(EnemeAudio); Application.LoadLevel("Min");}
+}
