@@ -14,8 +14,9 @@ public class ScopeCamer: MonoBehaviour {
 
 		if( !Input.GetKeyDown("b") && _ScopeCamer.IsFingerDown() )
 		{
-
+			cameraScope.SetActive(true);
 		}
+		else cameraScope.SetActive(false);
 
 	}
 	
