@@ -22,6 +22,12 @@ public abstract class Scene
 		return Make(name, tag).AddComponent<T>();
 	}
 
+	// For the theories over classes that do the same job: the script, its public fields read late-bound.
+	protected static dynamic Add(Type script, string name, string tag = "Untagged")
+	{
+		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(Make(name, tag), null);
+	}
+
 	// An on-screen stick, 100 pixels square, its left edge at x.
 	protected static Joystick1 Stick(string tag, float x)
 	{

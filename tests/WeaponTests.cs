@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -34,5 +35,125 @@ public class WeaponTests : Scene
 		Run(0.1f);
 		Assert.Equal(28, _gun.Ammo);
 		Assert.Equal(50, _enemy.helth);
+	}
+
+	[Fact]
+	public void TheReloadStickRefillsOnlyAnEmptyRifleAfterThreeSeconds()
+	{
+		Run(1 / 60f);
+		Touch(1, 150, 50, TouchPhase.Began);
+		Run(1 / 60f);
+		Touch(1, 150, 50, TouchPhase.Ended);
+		Run(3.5f);
+		Assert.False(GameObject.Find("AK").animation.IsPlaying("Reload"));
+		Assert.Equal(5, _gun.AllAmmo);
+		_gun.Ammo = 0;
+		Touch(1, 150, 50, TouchPhase.Began);
+		Run(1 / 60f);
+		Touch(1, 150, 50, TouchPhase.Ended);
+		Run(2.9f);
+		Assert.Equal(0, _gun.Ammo);
+		Run(0.2f);
+		Assert.Equal(30, _gun.Ammo);
+		Assert.Equal(4, _gun.AllAmmo);
+		Assert.Contains(Host.drawn, d => d.text == "Ammo = 30 AllAmmo = 4");
+	}
+
+	[Fact]
+	public void AnAmmoPickupFillsTheRifleAndGoes()
+	{
+		Ammo pickup = Add<Ammo>("Ammo");
+		pickup.audioAmmo = Make("AmmoSound");
+		pickup.audioAmmo.AddComponent<AudioSource>();
+		GameObject player = Make("Player2", "Player");
+		player.AddComponent<Collider>();
+		Run(1 / 60f);
+		Enter(pickup.gameObject, player);
+		Run(1 / 60f);
+		Assert.Equal(40, _gun.Ammo);
+		Assert.Null(GameObject.Find("Ammo"));
+		Add<DestroyEmptyAmmo>("EmptyAmmo");
+		Run(1 / 60f);
+		Assert.Null(GameObject.Find("EmptyAmmo"));
+	}
+
+	[Theory]
+	[InlineData(5, 25, 4)]
+	[InlineData(0, 0, 0)]
+	public void TheFireStickSpendsABulletEachShotAndReloadsAnEmptyClip(int clips, int bullets, int clipsLeft)
+	{
+		GameObject rifle = Make("Rifle");
+		rifle.AddComponent<Animation>();
+		WeaponFunctionality1 weapon = rifle.AddComponent<WeaponFunctionality1>();
+		weapon.ShootPoint = Make("ShootPoint");
+		weapon.CurrentClips = clips;
+		Run(1 / 60f);
+		Touch(0, 50, 50, TouchPhase.Began);
+		Run(1 / 30f);
+		Assert.Equal(24, weapon.CurrentBullets);
+		Run(0.12f);
+		Assert.Equal(24, weapon.CurrentBullets);
+		Run(0.12f);
+		Assert.Equal(23, weapon.CurrentBullets);
+		weapon.CurrentBullets = 1;
+		while (weapon.CurrentBullets > 0) Run(1 / 60f);
+		Touch(0, 50, 50, TouchPhase.Ended);
+		Run(0.3f);
+		Assert.Equal(bullets, weapon.CurrentBullets);
+		Assert.Equal(clipsLeft, weapon.CurrentClips);
+	}
+
+	[Theory]
+	[InlineData(typeof(Enemy))]
+	[InlineData(typeof(Enemy1))]
+	public void DamageTruncatesAndNoHealthKills(Type script)
+	{
+		Make("Player2").AddComponent<PlayerGUI>();
+		dynamic enemy = Add(script, "Soldier");
+		enemy.transform.position = new Vector3(3, 0, 0);
+		if (script == typeof(Enemy1)) enemy.ammo = Make("AmmoBox").AddComponent<Rigidbody>();
+		Run(1 / 60f);
+		enemy.gameObject.SendMessage("ApplayDameg", 12.7f);
+		Assert.Equal(87, enemy.helth);
+		enemy.gameObject.SendMessage("ApplayDameg", 87f);
+		Run(1 / 60f);
+		Assert.Null(GameObject.Find("Soldier"));
+		if (script == typeof(Enemy1)) Assert.Equal(3, GameObject.Find("AmmoBox(Clone)").transform.position.x);
+	}
+
+	[Fact]
+	public void ARosasaHitScoresAndBothGo()
+	{
+		PlayerGUI player = Make("Player2").AddComponent<PlayerGUI>();
+		Enemy1 enemy = Add<Enemy1>("Soldier");
+		GameObject rosasa = Make("Rosasa", "Rosasa");
+		Run(1 / 60f);
+		enemy.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = rosasa });
+		Run(1 / 60f);
+		Assert.Equal(5, player.Score);
+		Assert.Null(GameObject.Find("Soldier"));
+		Assert.Null(GameObject.Find("Rosasa"));
+	}
+
+	[Theory]
+	[InlineData(1.5f, true, 75)]
+	[InlineData(5f, true, 100)]
+	[InlineData(20f, false, 100)]
+	public void AnEnemyChasesNearbyAndBitesWithinTwoUnits(float distance, bool chases, int helth)
+	{
+		GameObject player = Make("Player2");
+		PlayerGUI health = player.AddComponent<PlayerGUI>();
+		player.transform.position = new Vector3(0, 0, distance);
+		EnemyAtcck enemy = Add<EnemyAtcck>("Zombie");
+		enemy.gameObject.AddComponent<NavMeshAgent>();
+		enemy.gameObject.AddComponent<AudioSource>();
+		enemy.Player = player.transform;
+		enemy.TimeAttck = 1;
+		Run(0.9f);
+		Assert.Equal(100, health.Helth);
+		Run(0.2f);
+		Assert.Equal(helth, health.Helth);
+		Assert.Equal(helth < 100, Played(enemy.GetComponent<AudioSource>(), null));
+		Assert.Equal(chases ? distance : 0, enemy.GetComponent<NavMeshAgent>().destination.z);
 	}
 }
