@@ -35,8 +35,9 @@ List<GameObject> stars = new List<GameObject>();
 for (int i = 0; i < 5; i++)
 {
 	GameObject star = new GameObject("Star" + (i + 1));
-	star.AddComponent<Star>().audioStar = new GameObject("StarAudio" + (i + 1));
-	star.GetComponent<Star>().audioStar.AddComponent<AudioSource>();
+	GameObject sound = new GameObject("StarAudio" + (i + 1));
+	sound.AddComponent<AudioSource>();
+	star.AddComponent<Star>().audioStar = sound;
 	stars.Add(star);
 }
 exit.Star = stars[0]; exit.Star2 = stars[1]; exit.Star3 = stars[2]; exit.Star4 = stars[3]; exit.Star5 = stars[4];

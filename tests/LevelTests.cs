@@ -13,14 +13,6 @@ public class LevelTests : Scene
 		_player.AddComponent<Collider>();
 	}
 
-	// The sound object that a pickup plays from.
-	private static GameObject Sound(string name)
-	{
-		GameObject sound = Make(name);
-		sound.AddComponent<AudioSource>();
-		return sound;
-	}
-
 	[Theory]
 	[InlineData(typeof(PointWin), new[] { typeof(Star), typeof(Star), typeof(Star), typeof(Star), typeof(Star) }, "1Done", 1, "kharetaTow")]
 	[InlineData(typeof(PointWin2), new[] { typeof(Star_leve2), typeof(Star2_leve2), typeof(Star3_leve2), typeof(Star4_leve2), typeof(Star5_leve2) }, "2Done", 2, "khareta")]

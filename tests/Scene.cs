@@ -22,6 +22,14 @@ public abstract class Scene
 		return Make(name, tag).AddComponent<T>();
 	}
 
+	// The sound object that a pickup plays from.
+	protected static GameObject Sound(string name)
+	{
+		GameObject sound = Make(name);
+		sound.AddComponent<AudioSource>();
+		return sound;
+	}
+
 	// For the theories over classes that do the same job: the script, its public fields read late-bound.
 	protected static dynamic Add(Type script, string name, string tag = "Untagged")
 	{

@@ -63,8 +63,7 @@ public class WeaponTests : Scene
 	public void AnAmmoPickupFillsTheRifleAndGoes()
 	{
 		Ammo pickup = Add<Ammo>("Ammo");
-		pickup.audioAmmo = Make("AmmoSound");
-		pickup.audioAmmo.AddComponent<AudioSource>();
+		pickup.audioAmmo = Sound("AmmoSound");
 		GameObject player = Make("Player2", "Player");
 		player.AddComponent<Collider>();
 		Run(1 / 60f);
