@@ -9,6 +9,7 @@ public class Asanser1 : MonoBehaviour
 	public bool PlayerIn;
 	public GameObject Asnser;
 	public bool asnserUp;
+	private bool _AsnserGoingUp;
 	public GameObject Key;
 	public AudioClip AsnserIsUp;
 	public AudioClip AsnserIsDown;
@@ -23,8 +24,9 @@ public class Asanser1 : MonoBehaviour
 		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object unlocks this
 		// lift.
-		if (PlayerIn == TrueToEn && Key == null && asnserUp == false)
+		if (PlayerIn == TrueToEn && Key == null && asnserUp == false && _AsnserGoingUp == false)
 		{
+			_AsnserGoingUp = true;
 			GetComponent<AudioSource>().PlayOneShot(AsnserIsUp);
 			Asnser = GameObject.Find("floor2");
 			Asnser.animation.Play("UPAsanserAnimation2");

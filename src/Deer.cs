@@ -8,6 +8,7 @@ public class Deer : MonoBehaviour
 
 	public bool PlayerIn;
 	public bool DoorOpen;
+	private bool _DoorOpening;
 	public AudioClip DoorIsOpen;
 	public GameObject Key;
 	//animations are created from unity and not have a code for they
@@ -21,8 +22,9 @@ public class Deer : MonoBehaviour
 		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object lets the door
 		// open.
-		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false)
+		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false && _DoorOpening == false)
 		{
+			_DoorOpening = true;
 			GetComponent<Animation>().Play("doorOpen");
 			GetComponent<AudioSource>().PlayOneShot(DoorIsOpen);
 			// DoorOpen is set only after this one second wait finishes.

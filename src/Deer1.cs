@@ -8,6 +8,7 @@ public class Deer1 : MonoBehaviour
 
 	public bool PlayerIn;
 	public bool DoorOpen;
+	private bool _DoorOpening;
 	public AudioClip DoorIsOpen;
 	//animations are created from unity
 	public GameObject Key;
@@ -22,8 +23,9 @@ public class Deer1 : MonoBehaviour
 		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object opens the
 		// door.
-		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false)
+		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false && _DoorOpening == false)
 		{
+			_DoorOpening = true;
 			GetComponent<Animation>().Play("doorOpen3");
 			GetComponent<AudioSource>().PlayOneShot(DoorIsOpen);
 			// DoorOpen is set only after this one second wait finishes.

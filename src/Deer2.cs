@@ -8,6 +8,7 @@ public class Deer2 : MonoBehaviour
 
 	public bool PlayerIn;
 	public bool DoorOpen;
+	private bool _DoorOpening;
 	public AudioClip DoorIsOpen;
 	public GameObject Key;//animations are created from unity
 
@@ -21,8 +22,9 @@ public class Deer2 : MonoBehaviour
 		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object opens the
 		// door.
-		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false)
+		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false && _DoorOpening == false)
 		{
+			_DoorOpening = true;
 			GetComponent<Animation>().Play("doorOpen1");
 			GetComponent<AudioSource>().PlayOneShot(DoorIsOpen);
 			// DoorOpen is set only after this one second wait finishes.

@@ -63,7 +63,7 @@ public class LevelTests : Scene
 		Assert.True(key.audioKey.GetComponent<AudioSource>().isPlaying);
 		Run(0.5f);
 		Assert.True(animation.IsPlaying(clip));
-		Assert.True(Played(door.GetComponent<AudioSource>(), null));
+		Assert.Single(Host.played, p => p.source == door.GetComponent<AudioSource>());
 		Assert.False(door.DoorOpen);
 		Run(0.6f);
 		Assert.True(door.DoorOpen);
@@ -81,6 +81,7 @@ public class LevelTests : Scene
 		Run(0.1f);
 		Assert.True(animation.IsPlaying(clip));
 		Run(7.8f);
+		Assert.Single(Host.played, p => p.source == lift.GetComponent<AudioSource>());
 		Assert.False(lift.asnserUp);
 		Run(0.2f);
 		Assert.True(lift.asnserUp);
