@@ -32,6 +32,8 @@ public class ReyGun : MonoBehaviour {
 	
 	public bool ReloadNow =false;
 	
+	private bool _Reloading =false;
+	
 	public	GUISkin	 fontSkin2;
 	
 	private Joystick1 _FireJoy;
@@ -81,8 +83,8 @@ public class ReyGun : MonoBehaviour {
 		
 		if(Input.GetKeyDown("r") || _ReloadJoy.IsFingerDown() )
         {
-			// Reload only does anything while ReloadNow is already true, so the button works only
-			// after the magazine has run out.
+			// Reload only does anything while ReloadNow is already true and no reload is running, so
+			// the button works only after the magazine has run out, once however long it is held.
 			StartCoroutine (Reload ());
 			
 		}
@@ -120,7 +122,7 @@ public class ReyGun : MonoBehaviour {
 	
 	IEnumerator Reload () {
 		
-     	if(ReloadNow == true)
+     	if(ReloadNow == true && _Reloading == false)
 			
      	{
 			//voice
@@ -131,16 +133,18 @@ public class ReyGun : MonoBehaviour {
 			GameObject.Find("AK").GetComponent<Animation>().Play("Reload");
 			
 			ReloadNow = true;
+			_Reloading = true;
 			// Firing stays blocked for these 3 seconds because ReloadNow remains true.
 			yield return new WaitForSeconds(3);
 			
 			ReloadNow = false;
+			_Reloading = false;
 			
-			// Each reload spends DownAllAmmo from the reserve, which is held at zero, while the
-			// magazine is always refilled to 30.
+			// Each reload spends DownAllAmmo from the reserve, which is held at zero; the magazine is
+			// refilled to 30 only while the reserve had that much.
 			AllAmmo  =  AllAmmo - DownAllAmmo;
 			
-			Ammo=30;
+			if (AllAmmo >= 0) Ammo=30;
 			
 			if (AllAmmo <= 0) AllAmmo = 0;
      	}

@@ -97,12 +97,10 @@ public class WeaponFunctionality1 : MonoBehaviour
 					}                  
 				}
 			}}                     
-		else
 		{
 			if(CanReload)
 			{
-				// Manual reload is checked only while firing is blocked, as this is the else of
-				// CanFire.
+				// Manual reload is checked every frame, whether or not the rifle can fire.
 				if(Input.GetKeyDown(KeyCode.R)||_ReloadJoy.IsFingerDown())
 				{ 
 					if(CurrentClips>0)

@@ -60,6 +60,28 @@ public class WeaponTests : Scene
 	}
 
 	[Fact]
+	public void AHeldReloadStickSpendsOneClipAndAnEmptyReserveRefillsNothing()
+	{
+		_gun.ReloadAudio = new AudioClip();
+		_gun.Ammo = 0;
+		_gun.AllAmmo = 2;
+		Touch(1, 150, 50, TouchPhase.Began);
+		Run(0.5f);
+		Touch(1, 150, 50, TouchPhase.Ended);
+		Run(3f);
+		Assert.Equal(30, _gun.Ammo);
+		Assert.Equal(1, _gun.AllAmmo);
+		Assert.Single(Host.played, p => p.clip == _gun.ReloadAudio);
+		_gun.Ammo = 0;
+		_gun.AllAmmo = 0;
+		Touch(1, 150, 50, TouchPhase.Began);
+		Run(1 / 60f);
+		Touch(1, 150, 50, TouchPhase.Ended);
+		Run(3.5f);
+		Assert.Equal(0, _gun.Ammo);
+	}
+
+	[Fact]
 	public void AnAmmoPickupFillsTheRifleAndGoes()
 	{
 		Ammo pickup = Add<Ammo>("Ammo");
@@ -100,6 +122,22 @@ public class WeaponTests : Scene
 		Run(0.3f);
 		Assert.Equal(bullets, weapon.CurrentBullets);
 		Assert.Equal(clipsLeft, weapon.CurrentClips);
+	}
+
+	[Fact]
+	public void TheReloadStickRefillsAPartlyEmptyClipWhileNotFiring()
+	{
+		GameObject rifle = Make("Rifle");
+		rifle.AddComponent<Animation>();
+		WeaponFunctionality1 weapon = rifle.AddComponent<WeaponFunctionality1>();
+		weapon.ShootPoint = Make("ShootPoint");
+		Run(1 / 60f);
+		weapon.CurrentBullets = 10;
+		Run(0.5f);
+		Touch(1, 150, 50, TouchPhase.Began);
+		Run(1 / 60f);
+		Assert.Equal(25, weapon.CurrentBullets);
+		Assert.Equal(4, weapon.CurrentClips);
 	}
 
 	[Theory]
