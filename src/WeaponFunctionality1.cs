@@ -97,22 +97,20 @@ public class WeaponFunctionality1 : MonoBehaviour
 					}                  
 				}
 			}}                     
+		if(CanReload)
 		{
-			if(CanReload)
-			{
-				// Manual reload is checked every frame, whether or not the rifle can fire.
-				if(Input.GetKeyDown(KeyCode.R)||_ReloadJoy.IsFingerDown())
+			// Manual reload is checked every frame, whether or not the rifle can fire.
+			if(Input.GetKeyDown(KeyCode.R)||_ReloadJoy.IsFingerDown())
+			{ 
+				if(CurrentClips>0)
 				{ 
-					if(CurrentClips>0)
-					{ 
-						if(CurrentBullets<_BulletsPerCilp){
-							_IsFunctioning = true;
-							ReoadCoolierTimer = RelcadTime;
-							_MyTransform.GetComponent<Animation>().CrossFade("Reload");
-							Reload(true);
-						}				
-					}                  
-				}
+					if(CurrentBullets<_BulletsPerCilp){
+						_IsFunctioning = true;
+						ReoadCoolierTimer = RelcadTime;
+						_MyTransform.GetComponent<Animation>().CrossFade("Reload");
+						Reload(true);
+					}				
+				}                  
 			}
 		}
 
