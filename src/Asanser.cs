@@ -21,10 +21,9 @@ public class Asanser : MonoBehaviour
 
 	public virtual IEnumerator FunAsnser()
 	{
-		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object unlocks the
 		// lift.
-		if (PlayerIn == TrueToEn && Key == null && asnserUp == false && _AsnserGoingUp == false)
+		if (PlayerIn && Key == null && asnserUp == false && _AsnserGoingUp == false)
 		{
 			_AsnserGoingUp = true;
 			GetComponent<AudioSource>().PlayOneShot(AsnserIsUp);

@@ -20,10 +20,9 @@ public class Deer1 : MonoBehaviour
 
 	public virtual IEnumerator Door()
 	{
-		bool TrueToEn = true;
 		// A destroyed Key also compares equal to null, so destroying the key object opens the
 		// door.
-		if (PlayerIn == TrueToEn && Key == null && DoorOpen == false && _DoorOpening == false)
+		if (PlayerIn && Key == null && DoorOpen == false && _DoorOpening == false)
 		{
 			_DoorOpening = true;
 			GetComponent<Animation>().Play("doorOpen3");

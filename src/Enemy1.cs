@@ -24,8 +24,7 @@ public class Enemy1 : MonoBehaviour
 			// Destroy takes effect after this frame, so the ammo still spawns at the enemy's
 			// position.
 			Destroy(gameObject);
-			Rigidbody clone;
-			clone = (Rigidbody)Instantiate(ammo, transform.position, transform.rotation);
+			Instantiate(ammo, transform.position, transform.rotation);
 		}
 	}
 
