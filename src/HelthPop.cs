@@ -4,10 +4,10 @@ public class HelthPop : MonoBehaviour {
 
 	public int UpAmmo =10;
 	public GameObject audiomy;
-	private PlayerGUI FireScript;
+	private PlayerGUI HelthScript;
 	// Use this for initialization
 	void Start () {
-		FireScript= (PlayerGUI) GameObject.Find("Player2").GetComponent("PlayerGUI");
+		HelthScript= (PlayerGUI) GameObject.Find("Player2").GetComponent("PlayerGUI");
 
 
 	}
@@ -25,7 +25,7 @@ public class HelthPop : MonoBehaviour {
 			audiomy.GetComponent<AudioSource>().Play();
 			// Health is raised by UpAmmo with no cap here, so it can pass 100 and widen the health
 			// bar.
-			FireScript.Helth +=UpAmmo;
+			HelthScript.Helth +=UpAmmo;
 			 Destroy(gameObject);
 		}
 	}

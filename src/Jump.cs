@@ -9,12 +9,12 @@ public class Jump : MonoBehaviour {
 	void Update () {
 		if (Input.touchCount > 0)
 		{
-		    foreach (Touch ff in Input.touches)
+		    foreach (Touch touch in Input.touches)
 		   {
 
 			// Every frame a touch over the button is held while grounded adds force again, so
 			// holding the button pushes repeatedly.
-			if (jump.HitTest(ff.position) && ff.phase != TouchPhase.Ended && isGrounded)
+			if (jump.HitTest(touch.position) && touch.phase != TouchPhase.Ended && isGrounded)
 			   {
 
 		       GetComponent<Rigidbody>().AddForce (Vector3.up * jumpHight);

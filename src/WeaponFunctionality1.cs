@@ -27,7 +27,7 @@ public class WeaponFunctionality1 : MonoBehaviour
 
 	public  bool  CanReload;
 
-	private int _BulletsPerCilp  ;
+	private int _BulletsPerClip  ;
 
 	public  bool _IsFunctioning ;
 
@@ -43,14 +43,14 @@ public class WeaponFunctionality1 : MonoBehaviour
 		this.Rateoffire = 0.15f;
 		this.CurrentClips = 5;
 		this.RelcadTime = 1.25f;
-		this._BulletsPerCilp = 25;
+		this._BulletsPerClip = 25;
 	}
 
 	// Use this for initialization
 	public virtual void  Start (){
 	
 		_MyTransform = transform;
-		CurrentBullets = _BulletsPerCilp;
+		CurrentBullets = _BulletsPerClip;
 		_FireJoy = (Joystick1)GameObject.FindGameObjectWithTag("FireJoy").GetComponent("Joystick1");
 		_ReloadJoy = (Joystick1)GameObject.FindGameObjectWithTag("ReloadJoy").GetComponent("Joystick1");
 		// Needs an Animation with a Reload clip; the reload cooldown equals its length.
@@ -88,7 +88,7 @@ public class WeaponFunctionality1 : MonoBehaviour
 				{
 					if(CurrentClips>0)
 					{ 
-						if(CurrentBullets<_BulletsPerCilp){
+						if(CurrentBullets<_BulletsPerClip){
 							_IsFunctioning = true;
 							ReoadCoolierTimer = RelcadTime;
 							_MyTransform.GetComponent<Animation>().CrossFade("Reload");
@@ -104,7 +104,7 @@ public class WeaponFunctionality1 : MonoBehaviour
 			{ 
 				if(CurrentClips>0)
 				{ 
-					if(CurrentBullets<_BulletsPerCilp){
+					if(CurrentBullets<_BulletsPerClip){
 						_IsFunctioning = true;
 						ReoadCoolierTimer = RelcadTime;
 						_MyTransform.GetComponent<Animation>().CrossFade("Reload");
@@ -160,16 +160,16 @@ public class WeaponFunctionality1 : MonoBehaviour
 	/// <summary>
 	/// Both branches refill to 25 and spend one clip; rounds left in the magazine are dropped.
 	/// </summary>
-	private void  Reload (bool ForoedReload  )
+	private void  Reload (bool ForcedReload  )
 	{
-		if(ForoedReload==false){
-			CurrentBullets = _BulletsPerCilp;
+		if(ForcedReload==false){
+			CurrentBullets = _BulletsPerClip;
 			CurrentClips--;
 			_IsFunctioning = false; 
 		}
 		else
 		{ 
-			CurrentBullets = _BulletsPerCilp;
+			CurrentBullets = _BulletsPerClip;
 			CurrentClips--;
 			_IsFunctioning = false; 
 		}
