@@ -27,7 +27,7 @@ public class Ammo : MonoBehaviour
 			// The sound plays from a separate object, so it keeps playing after this pickup is
 			// destroyed below.
 			audioAmmo.GetComponent<AudioSource>().Play();
-			FireScript.@Ammo = FireScript.@Ammo + UpAmmo;
+			FireScript.Ammo = FireScript.Ammo + UpAmmo;
 			Destroy(gameObject);
 		}
 	}

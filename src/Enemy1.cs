@@ -34,7 +34,7 @@ public class Enemy1 : MonoBehaviour
 		{
 			// A hit adds PlayerScoer, 5 by default, then removes both this enemy and the hitting
 			// object.
-			PlayerScript.@Score = PlayerScript.@Score + PlayerScoer;
+			PlayerScript.Score = PlayerScript.Score + PlayerScoer;
 			Destroy(gameObject);
 			Destroy(other.gameObject);
 		}

@@ -23,7 +23,7 @@ public class PointWin : MonoBehaviour {
 	{
 		// Collected stars are destroyed, and Unity reports destroyed objects as null, so this
 		// passes only once all five are gone.
-		if(col.gameObject.tag ==("Player") && this.Star == null && Star2 == null  && Star3 == null && Star4 == null &&  Star5 == null)
+		if(col.gameObject.tag ==("Player") && Star == null && Star2 == null  && Star3 == null && Star4 == null &&  Star5 == null)
 		{
             PlayerIn = true;
             Application.LoadLevel("kharetaTow");
